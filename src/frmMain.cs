@@ -77,6 +77,8 @@ namespace PizzaTimer
 		protected override void Dispose(bool disposing) {
 			if (disposing && components != null) {
 				components.Dispose();
+				// Mono's NotifyIcon(IContainer) does not add the icon to components.
+				notifyIcon.Dispose();
 			}
 			base.Dispose(disposing);
 		}
