@@ -180,6 +180,15 @@ namespace PizzaTimer.Tests
 			SetTime(1, 2, 3);
 			Raise(Get<Label>("lbStart"), "OnClick");
 			Raise(Get<Label>("lbReset"), "OnClick");
+			AssertIdle();
+		}
+
+		/// <summary>
+		/// The clock at 00:00:00, the countdown stopped, Start reading "Start" and the sliders
+		/// unlocked at 0.
+		/// </summary>
+		void AssertIdle()
+		{
 			Assert.Equal("00:00:00", Clock);
 			Assert.False(Timer("theTime").Enabled);
 			Assert.Equal("Start", Get<Label>("lbStart").Text);
@@ -322,13 +331,7 @@ namespace PizzaTimer.Tests
 
 			AssertPlayed("buzzer");
 			Assert.True(form.Visible);
-			Assert.Equal("00:00:00", Clock);
-			Assert.Equal("Start", Get<Label>("lbStart").Text);
-			foreach (var name in new[] { "trackPizzaTimeHours", "trackPizzaTime", "trackPizzaTimeSeconds" })
-			{
-				Assert.Equal(0, Get<TrackBar>(name).Value);
-				Assert.True(Get<TrackBar>(name).Enabled);
-			}
+			AssertIdle();
 			Assert.Equal("Error, please use a correct web adress.", Get<TextBox>("txtWeb").Text);
 			Assert.True(Timer("theExiter").Enabled);
 			Pump(1000);
