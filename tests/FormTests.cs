@@ -53,12 +53,21 @@ namespace PizzaTimer.Tests
 			return (System.Windows.Forms.Timer)typeof(frmMain).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
 		}
 
+		/// <summary>
+		/// The hours, minutes and seconds sliders, in the clock's order.
+		/// </summary>
+		TrackBar[] Sliders
+		{
+			get { return new[] { "trackPizzaTimeHours", "trackPizzaTime", "trackPizzaTimeSeconds" }.Select(Get<TrackBar>).ToArray(); }
+		}
+
 		void SetTime(int hours, int minutes, int seconds)
 		{
-			foreach (var slider in new[] { Tuple.Create("trackPizzaTimeHours", hours), Tuple.Create("trackPizzaTime", minutes), Tuple.Create("trackPizzaTimeSeconds", seconds) })
+			var values = new[] { hours, minutes, seconds };
+			for (int i = 0; i < 3; i++)
 			{
-				Get<TrackBar>(slider.Item1).Value = slider.Item2;
-				Raise(Get<TrackBar>(slider.Item1), "OnScroll");
+				Sliders[i].Value = values[i];
+				Raise(Sliders[i], "OnScroll");
 			}
 		}
 
@@ -153,12 +162,12 @@ namespace PizzaTimer.Tests
 			Raise(Get<Label>("lbStart"), "OnClick");
 			Assert.True(Timer("theTime").Enabled);
 			Assert.Equal("Stop", Get<Label>("lbStart").Text);
-			Assert.False(Get<TrackBar>("trackPizzaTimeHours").Enabled || Get<TrackBar>("trackPizzaTime").Enabled || Get<TrackBar>("trackPizzaTimeSeconds").Enabled);
+			Assert.All(Sliders, slider => Assert.False(slider.Enabled));
 
 			Raise(Get<Label>("lbStart"), "OnClick");
 			Assert.False(Timer("theTime").Enabled);
 			Assert.Equal("Start", Get<Label>("lbStart").Text);
-			Assert.True(Get<TrackBar>("trackPizzaTimeHours").Enabled && Get<TrackBar>("trackPizzaTime").Enabled && Get<TrackBar>("trackPizzaTimeSeconds").Enabled);
+			Assert.All(Sliders, slider => Assert.True(slider.Enabled));
 		}
 
 		[Theory]
@@ -171,7 +180,7 @@ namespace PizzaTimer.Tests
 			Raise(Get<Label>("lbStart"), "OnClick");
 			Raise(Timer("theTime"), "OnTick");
 			Assert.Equal(after, Clock);
-			Assert.Equal(after, string.Format("{0:00}:{1:00}:{2:00}", Get<TrackBar>("trackPizzaTimeHours").Value, Get<TrackBar>("trackPizzaTime").Value, Get<TrackBar>("trackPizzaTimeSeconds").Value));
+			Assert.Equal(after, string.Join(":", Sliders.Select(slider => slider.Value.ToString("00"))));
 		}
 
 		[Fact]
@@ -192,10 +201,10 @@ namespace PizzaTimer.Tests
 			Assert.Equal("00:00:00", Clock);
 			Assert.False(Timer("theTime").Enabled);
 			Assert.Equal("Start", Get<Label>("lbStart").Text);
-			foreach (var name in new[] { "trackPizzaTimeHours", "trackPizzaTime", "trackPizzaTimeSeconds" })
+			foreach (var slider in Sliders)
 			{
-				Assert.Equal(0, Get<TrackBar>(name).Value);
-				Assert.True(Get<TrackBar>(name).Enabled);
+				Assert.Equal(0, slider.Value);
+				Assert.True(slider.Enabled);
 			}
 		}
 
