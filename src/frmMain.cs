@@ -819,22 +819,42 @@ namespace PizzaTimer
 
 		private void lbReset_MouseEnter(object sender, System.EventArgs e)
 		{
+			Font oldFont = lbReset.Font;
 			lbReset.Font = new Font(lbReset.Font, FontStyle.Bold);
+			if (lbReset.Font != oldFont)
+			{
+				oldFont.Dispose();
+			}
 		}
 
 		private void lbReset_MouseLeave(object sender, System.EventArgs e)
 		{
+			Font oldFont = lbReset.Font;
 			lbReset.Font = new Font(lbReset.Font, FontStyle.Regular);
+			if (lbReset.Font != oldFont)
+			{
+				oldFont.Dispose();
+			}
 		}
 
 		private void lbStart_MouseEnter(object sender, System.EventArgs e)
 		{
+			Font oldFont = lbStart.Font;
 			lbStart.Font = new Font(lbStart.Font, FontStyle.Bold);
+			if (lbStart.Font != oldFont)
+			{
+				oldFont.Dispose();
+			}
 		}
 
 		private void lbStart_MouseLeave(object sender, System.EventArgs e)
 		{
+			Font oldFont = lbStart.Font;
 			lbStart.Font = new Font(lbStart.Font, FontStyle.Regular);
+			if (lbStart.Font != oldFont)
+			{
+				oldFont.Dispose();
+			}
 		}
 
 		/// <summary>
