@@ -703,9 +703,9 @@ namespace PizzaTimer
 			CheckIf0();
 			// TrackBar.Value throws ArgumentOutOfRangeException outside Minimum..Maximum. The
 			// countdown keeps hours within 0..23 and minutes and seconds within 0..59.
-			trackPizzaTimeHours.Value = System.Convert.ToInt32(hours);
-			trackPizzaTimeSeconds.Value = System.Convert.ToInt32(seconds);
-			trackPizzaTime.Value = System.Convert.ToInt32(minutes);
+			trackPizzaTimeHours.Value = hours;
+			trackPizzaTimeSeconds.Value = seconds;
+			trackPizzaTime.Value = minutes;
 		}
 
 		/// <summary>
