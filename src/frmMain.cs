@@ -697,7 +697,7 @@ namespace PizzaTimer
 			{
 				hoursbelow10 = System.Convert.ToString(hours);
 			}
-			lbCurrentTime.Text = hoursbelow10 + ":" + minutesbelow10 + ":" + secondsbelow10 + "";
+			lbCurrentTime.Text = hoursbelow10 + ":" + minutesbelow10 + ":" + secondsbelow10;
 			// Must run before the slider updates. At 00:00:00 it also resets the sliders, and the
 			// assignments below then write 0 again.
 			CheckIf0();
@@ -920,13 +920,11 @@ namespace PizzaTimer
 			{
 				hoursbelow10 = System.Convert.ToString(hours);
 			}
-			lbCurrentTime.Text = "" +
-			hoursbelow10 +
+			lbCurrentTime.Text = hoursbelow10 +
 			":" +
 			minutesbelow10 +
 			":" +
-			secondsbelow10 +
-			"";
+			secondsbelow10;
 		}
 
 		/// <summary>
@@ -959,13 +957,11 @@ namespace PizzaTimer
 			{
 				hoursbelow10 = System.Convert.ToString(hours);
 			}
-			lbCurrentTime.Text = "" +
-			hoursbelow10 +
+			lbCurrentTime.Text = hoursbelow10 +
 			":" +
 			minutesbelow10 +
 			":" +
-			secondsbelow10 +
-			"";
+			secondsbelow10;
 		}
 
 		/// <summary>
@@ -1231,13 +1227,11 @@ namespace PizzaTimer
 			{
 				hoursbelow10 = System.Convert.ToString(hours);
 			}
-			lbCurrentTime.Text = "" +
-			hoursbelow10 +
+			lbCurrentTime.Text = hoursbelow10 +
 			":" +
 			minutesbelow10 +
 			":" +
-			secondsbelow10 +
-			"";
+			secondsbelow10;
 		}
 
 		private void cBoxPopup_CheckedChanged(object sender, System.EventArgs e)
